@@ -13,15 +13,17 @@ foreach (var word in args) {
 
 var p2 = PettyRandom.Vector2();
 var p3 = PettyRandom.Vector3();
-Console.WriteLine($"PettyRandom: Range(1, 6) = {PettyRandom.Range(1, 6)}, Range(0f, 1f) = {PettyRandom.Range(0f, 1f)}, "
-    + $"Choose = {PettyRandom.Choose(args)}, Sign = {PettyRandom.Sign()}, "
-    + $"Vector2 = ({p2.x}, {p2.y}), Vector3 = ({p3.x}, {p3.y}, {p3.z})");
+Console.WriteLine($"PettyRandom: Range(1, 6) = {PettyRandom.Range(1, 6)}, "
+    + $"Range(0f, 1f) = {PettyRandom.Range(0f, 1f)}, Choose = {PettyRandom.Choose(args)}, "
+    + $"Sign = {PettyRandom.Sign()}, Vector2 = ({p2.x}, {p2.y}), "
+    + $"Vector3 = ({p3.x}, {p3.y}, {p3.z})");
 
 var r2 = Dead.Random.Vector2();
 var r3 = Dead.Random.Vector3();
-Console.WriteLine($"Random: Range(1, 6) = {Dead.Random.Range(1, 6)}, Range(0f, 1f) = {Dead.Random.Range(0f, 1f)}, "
-    + $"Choose = {Dead.Random.Choose(args)}, Sign = {Dead.Random.Sign()}, "
-    + $"Vector2 = ({r2.x}, {r2.y}), Vector3 = ({r3.x}, {r3.y}, {r3.z}), Seed = {Dead.Random.Seed()}");
+Console.WriteLine($"Random: Range(1, 6) = {Dead.Random.Range(1, 6)}, "
+    + $"Range(0f, 1f) = {Dead.Random.Range(0f, 1f)}, Choose = {Dead.Random.Choose(args)}, "
+    + $"Sign = {Dead.Random.Sign()}, Vector2 = ({r2.x}, {r2.y}), "
+    + $"Vector3 = ({r3.x}, {r3.y}, {r3.z}), Seed = {Dead.Random.Seed()}");
 
 var pool = new WeightedRandomPool<string>();
 foreach (var word in args) {

@@ -15,7 +15,7 @@ namespace Dead {
         public void RangesIncludeBothEndsAndStayWithin(bool petty) {
             Func<int, int, int> range = petty ? PettyRandom.Range : Random.Range;
             Func<float, float, float> rangeF = petty ? PettyRandom.Range : Random.Range;
-            var ints = Enumerable.Range(0, 500).Select(_ => range(-2, 2)).ToList();
+            var ints = Enumerable.Range(0, 500).Select(_ => range(-2, 2));
             Assert.Equal(new[] { -2, -1, 0, 1, 2 }, ints.Distinct().OrderBy(i => i));
             for (var i = 0; i < 500; i++) {
                 Assert.InRange(rangeF(-0.5f, 0.5f), -0.5f, 0.5f);
@@ -31,7 +31,8 @@ namespace Dead {
 
         [Theory, InlineData(true), InlineData(false)]
         public void SignGivesMinusOneAndOne(bool petty) {
-            var signs = Enumerable.Range(0, 100).Select(_ => petty ? PettyRandom.Sign() : Random.Sign());
+            Func<int> sign = petty ? PettyRandom.Sign : Random.Sign;
+            var signs = Enumerable.Range(0, 100).Select(_ => sign());
             Assert.Equal(new[] { -1, 1 }, signs.Distinct().OrderBy(i => i));
         }
 
