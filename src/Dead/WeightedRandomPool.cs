@@ -58,17 +58,17 @@ namespace Dead {
             // Range(0f, 1f) can return exactly 1, which still matches the last item because its
             // cumulative fraction is sum/sum = 1.
             var randomValue = Random.Range(0f, 1f);
-            var __weight = 0;
+            var cumulativeWeight = 0;
 
             for (var i = 0; i < n; i++) {
                 var item = items[i];
 
                 // Items are taken by cumulative share: weights 1 and 3 give cutoffs 0.25 and 1.0.
-                __weight += weights[i];
-                var __value = (float)__weight / sum;
+                cumulativeWeight += weights[i];
+                var cutoff = (float)cumulativeWeight / sum;
 
                 // pull this item!
-                if (randomValue <= __value) {
+                if (randomValue <= cutoff) {
                     // The drawn item leaves the pool, so each item is pulled at most once.
                     RemoveAt(i);
                     return item;
